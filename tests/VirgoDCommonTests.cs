@@ -37,6 +37,7 @@ namespace Libraries.Tests
             Assert.Equal(FAControlState.Unknown, default(FAControlState));
             Assert.False(Enum.IsDefined(default(FASpoolingState)));
             Assert.Equal(ClusterModuleName.EfemRobot, DeviceName.EfemRobot);
+            Assert.Equal("System.CreateJob", InvokeName.System_CreateJob);
         }
     }
 }

@@ -97,7 +97,7 @@ namespace Virgo_DCommon
     {
         public const string System_SetAutoMode = "System.SetAutoMode";
         public const string System_SetManualMode = "System.SetManualMode";
-        public const string System_CreateJob = "System.StartJob";
+        public const string System_CreateJob = "System.CreateJob";
         public const string System_StartJob = "System.StartJob";
         public const string System_StopJob = "System.StopJob";
         public const string System_PauseJob = "System.PauseJob";
