@@ -146,9 +146,9 @@ namespace Torrozo.Core.RT.SCCore
         }
 
         /// <summary>
-        /// Values are assigned as given, with no conversion. A boxed value whose type differs from
-        /// the property type, such as an int for a double property, makes SetValue throw. Unknown
-        /// keys are skipped.
+        /// Values are assigned as given. A number widens to a wider property type, so an int fills a
+        /// double property, but any other type mismatch, such as text or a double for an int
+        /// property, makes SetValue throw. Unknown keys are skipped.
         /// </summary>
         public void Update(Dictionary<string, object> result)
         {
